@@ -71,7 +71,7 @@ public class BikerManager : MonoBehaviour {
 		// Having no parent is what marks the light as not following the camera.
 		if (directionalLight.parent == null) {
 			directionalLight.parent = mainCamera.transform;
-			directionalLight.rotation = new Quaternion (0, 0, 0, 0);
+			directionalLight.rotation = mainCamera.transform.rotation;
 		} else {
 			directionalLight.parent = null;
 		}
